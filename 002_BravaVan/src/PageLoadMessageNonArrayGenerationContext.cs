@@ -95,16 +95,15 @@ namespace BravaVan
         private static readonly global::System.Text.Json.JsonEncodedText PropName_MessageType = global::System.Text.Json.JsonEncodedText.Encode(@"MessageType");
         private static readonly global::System.Text.Json.JsonEncodedText PropName_Message = global::System.Text.Json.JsonEncodedText.Encode(@"Message");
         /// <summary>
+        /// This must be initialised before Default is built. Static initialisers run in textual
+        /// order, so it stands above Default, which copies it.
+        /// </summary>
+        private static readonly global::System.Text.Json.JsonSerializerOptions s_defaultOptions = new();
+
+        /// <summary>
         /// The default context instance, built on a copy of the default <see cref="global::System.Text.Json.JsonSerializerOptions"/>.
         /// </summary>
         public static global::BravaVan.PageLoadMessageNonArrayGenerationContext Default { get; } = new global::BravaVan.PageLoadMessageNonArrayGenerationContext(new global::System.Text.Json.JsonSerializerOptions(s_defaultOptions));
-
-        /// <summary>
-        /// This must be initialised before Default is built. Static initialisers run in textual
-        /// order, so Default would see null here; the options' constructor then either rejects that
-        /// or copies nothing, depending on the library.
-        /// </summary>
-        private static readonly global::System.Text.Json.JsonSerializerOptions s_defaultOptions = new();
 
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<double> Create_Double(global::System.Text.Json.JsonSerializerOptions options)
         {

@@ -4,6 +4,16 @@ using System.Text.Json.Serialization;
 namespace BravaVan
 {
     /// <summary>
+    /// Envelope of an in-page (soft) navigation report.
+    /// </summary>
+    public class SoftNavMessage
+    {
+        public MessageMetaData MessageMetadata { get; set; } = new MessageMetaData();
+        public string MessageType { get; set; } = string.Empty;
+        public SoftNavMessageData Message { get; set; } = new SoftNavMessageData();
+    }
+
+    /// <summary>
     /// Payload of one in-page navigation report. Every member has a default, so a JSON field that
     /// is absent leaves a usable value rather than null.
     /// </summary>
