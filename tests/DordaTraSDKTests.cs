@@ -1,6 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
-using System.Net.WebSockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -20,7 +17,7 @@ namespace AgentTests
         private readonly string _policyFolder = Directory.CreateTempSubdirectory().FullName;
         private readonly AppDXSDK _sdk = new AppDXSDK();
         private readonly List<string> _received = new List<string>();
-        private readonly int _port = TestPorts.Free();
+        private readonly int _port = ExtensionClient.FreePort();
 
         public DordaTraSDKTests()
         {
@@ -47,22 +44,7 @@ namespace AgentTests
             .RootElement.GetProperty("3rdparty").GetProperty("extensions").EnumerateObject().Single().Value;
 
         private string Message(string type, string body, string userId = null) =>
-            $$"""{"MessageMetadata":{"browserName":"chrome","userId":"{{userId ?? Policy.GetProperty("UserId").GetString()}}","Signature":"nonce-1"},"MessageType":"{{type}}","Message":{{body}}}""";
-
-        private static async Task<System.Net.WebSockets.ClientWebSocket> Connect(int port)
-        {
-            var socket = new System.Net.WebSockets.ClientWebSocket();
-            await socket.ConnectAsync(new Uri($"ws://127.0.0.1:{port}/"), CancellationToken.None);
-            return socket;
-        }
-
-        private static async Task<WebSocketReply> Send(System.Net.WebSockets.ClientWebSocket socket, string text)
-        {
-            await socket.SendAsync(Encoding.UTF8.GetBytes(text), WebSocketMessageType.Text, true, CancellationToken.None);
-            byte[] buffer = new byte[8192];
-            WebSocketReceiveResult result = await socket.ReceiveAsync(buffer, new CancellationTokenSource(5000).Token);
-            return JsonSerializer.Deserialize<WebSocketReply>(Encoding.UTF8.GetString(buffer, 0, result.Count))!;
-        }
+            ExtensionClient.Message(userId ?? Policy.GetProperty("UserId").GetString()!, type, body);
 
         [Theory]
         [InlineData("HARD_NAVIGATION", """{"pageLoadType":"navigation","documentId":"d1","url":"https://www.example.com/a","data":[{"entryType":"navigation","duration":5}]}""", """{"pageLoadType":"navigation","url":"https://other.org/a","data":[]}""")]
@@ -72,10 +54,10 @@ namespace AgentTests
         [InlineData("HTTPSTATUS", """{"documentId":"d5","data":{"url":"https://example.com/d","statusCode":500}}""", """{"data":{"url":"https://other.org/d","statusCode":500}}""")]
         public async Task Messages_InTheFilterReachTheCallback_OthersOnlySucceed(string type, string inFilter, string outOfFilter)
         {
-            using var socket = await Connect(_port);
-            Assert.Equal(WebSocketDataEnum.SUCCESS, (await Send(socket, Message("TAB", "{}"))).ErrorNumber);
-            Assert.Equal(WebSocketDataEnum.SUCCESS, (await Send(socket, Message(type, outOfFilter))).ErrorNumber);
-            Assert.Equal(WebSocketDataEnum.SUCCESS, (await Send(socket, Message(type, inFilter))).ErrorNumber);
+            using var socket = await ExtensionClient.Connect(_port);
+            Assert.Equal(WebSocketDataEnum.SUCCESS, (await ExtensionClient.Send(socket, Message("TAB", "{}"))).ErrorNumber);
+            Assert.Equal(WebSocketDataEnum.SUCCESS, (await ExtensionClient.Send(socket, Message(type, outOfFilter))).ErrorNumber);
+            Assert.Equal(WebSocketDataEnum.SUCCESS, (await ExtensionClient.Send(socket, Message(type, inFilter))).ErrorNumber);
 
             string passedOn = Assert.Single(_received, json => json.Length > 0);
             JsonElement message = JsonDocument.Parse(passedOn).RootElement;
@@ -90,8 +72,8 @@ namespace AgentTests
         [Fact]
         public async Task Config_RepliesWithASignatureThatThePolicysKeyVerifies()
         {
-            using var socket = await Connect(_port);
-            WebSocketReply reply = await Send(socket, Message("CONFIG", "{}"));
+            using var socket = await ExtensionClient.Connect(_port);
+            WebSocketReply reply = await ExtensionClient.Send(socket, Message("CONFIG", "{}"));
 
             using RSA key = RSA.Create();
             key.ImportSubjectPublicKeyInfo(Convert.FromBase64String(Policy.GetProperty("PublicKey").GetString()!), out _);
@@ -103,14 +85,14 @@ namespace AgentTests
         [Fact]
         public async Task Logging_NeedsEveryField_AndBadMessagesGetTheirErrors()
         {
-            using var socket = await Connect(_port);
-            Assert.Equal(WebSocketDataEnum.SUCCESS, (await Send(socket, Message("LOGGING", """{"logLevel":"info","logData":"started"}"""))).ErrorNumber);
-            Assert.Equal(WebSocketDataEnum.MESSAGE_INVALID, (await Send(socket, Message("LOGGING", """{"logLevel":"info"}"""))).ErrorNumber);
-            Assert.Equal(WebSocketDataEnum.MESSAGE_ACTION_INVALID, (await Send(socket, Message("UNKNOWN", "{}"))).ErrorNumber);
-            Assert.Equal(WebSocketDataEnum.MESSAGE_INVALID, (await Send(socket, "not json")).ErrorNumber);
+            using var socket = await ExtensionClient.Connect(_port);
+            Assert.Equal(WebSocketDataEnum.SUCCESS, (await ExtensionClient.Send(socket, Message("LOGGING", """{"logLevel":"info","logData":"started"}"""))).ErrorNumber);
+            Assert.Equal(WebSocketDataEnum.MESSAGE_INVALID, (await ExtensionClient.Send(socket, Message("LOGGING", """{"logLevel":"info"}"""))).ErrorNumber);
+            Assert.Equal(WebSocketDataEnum.MESSAGE_ACTION_INVALID, (await ExtensionClient.Send(socket, Message("UNKNOWN", "{}"))).ErrorNumber);
+            Assert.Equal(WebSocketDataEnum.MESSAGE_INVALID, (await ExtensionClient.Send(socket, "not json")).ErrorNumber);
 
-            using var stranger = await Connect(_port);
-            Assert.Equal(WebSocketDataEnum.CONNECTION_INVALID, (await Send(stranger, Message("TAB", "{}", "no-such-user"))).ErrorNumber);
+            using var stranger = await ExtensionClient.Connect(_port);
+            Assert.Equal(WebSocketDataEnum.CONNECTION_INVALID, (await ExtensionClient.Send(stranger, Message("TAB", "{}", "no-such-user"))).ErrorNumber);
         }
 
         [Fact]
@@ -119,38 +101,23 @@ namespace AgentTests
             Assert.Equal(DordaTra_SDKReturns.DordaTra_OK, _sdk.CheckSDKIsLive(Configuration(_port)));
             string userId = Policy.GetProperty("UserId").GetString()!;
 
-            int newPort = TestPorts.Free();
+            int newPort = ExtensionClient.FreePort();
             Assert.Equal(DordaTra_SDKReturns.DordaTra_OK, _sdk.UpdateConfiguration(Configuration(newPort)));
             Assert.Equal(DordaTra_SDKReturns.DordaTra_NOT_LIVE, _sdk.CheckSDKIsLive(Configuration(_port)));
-            using (var socket = await Connect(newPort))
+            using (var socket = await ExtensionClient.Connect(newPort))
             {
-                Assert.Equal(WebSocketDataEnum.SUCCESS, (await Send(socket, Message("TAB", "{}", userId))).ErrorNumber);
+                Assert.Equal(WebSocketDataEnum.SUCCESS, (await ExtensionClient.Send(socket, Message("TAB", "{}", userId))).ErrorNumber);
             }
 
             Assert.Equal(DordaTra_SDKReturns.DordaTra_OK, _sdk.UserLogoff(SessionId));
             Assert.Empty(Directory.GetFiles(_policyFolder));
-            using (var socket = await Connect(newPort))
+            using (var socket = await ExtensionClient.Connect(newPort))
             {
-                Assert.Equal(WebSocketDataEnum.CONNECTION_INVALID, (await Send(socket, Message("TAB", "{}", userId))).ErrorNumber);
+                Assert.Equal(WebSocketDataEnum.CONNECTION_INVALID, (await ExtensionClient.Send(socket, Message("TAB", "{}", userId))).ErrorNumber);
             }
 
             _sdk.Stop();
             Assert.Equal(DordaTra_SDKReturns.DordaTra_NOT_LIVE, _sdk.CheckSDKIsLive(Configuration(newPort)));
-        }
-    }
-
-    internal static class TestPorts
-    {
-        /// <summary>
-        /// A loopback port that nothing listens on now.
-        /// </summary>
-        public static int Free()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

@@ -1,6 +1,10 @@
 using System;
 using System.Reflection;
+using Common.BrowserHelpers;
+using Common.DataManipulation;
 using Common.Logging;
+using DordaTraHelper.EdgeAPIData;
+using DordaTraHelper.EdgeDX_SDK;
 
 namespace DordaTraHelper.DataHandlers
 {
@@ -79,6 +83,47 @@ namespace DordaTraHelper.DataHandlers
             // default value.
             dateTimeOffset = default(DateTimeOffset);
             return false;
+        }
+
+        /// <summary>
+        /// Parse the URL to add in the relevant values
+        /// </summary>
+        protected static void SetUrlParts(PageLoadReportData processedMessage, string url)
+        {
+            var browserURI = BrowserURIHelper.Parse(url) ?? new BrowserURIHelper();
+            processedMessage.Uri = string.IsNullOrEmpty(browserURI.Uri) ? url : browserURI.Uri;
+            processedMessage.Url = browserURI.Url;
+            processedMessage.Protocol = browserURI.Protocol;
+            processedMessage.Domain = browserURI.DomainName;
+            processedMessage.Parameters = browserURI.Parameters;
+            processedMessage.Path = browserURI.Path;
+        }
+
+        /// <summary>
+        /// Process the employee Data: the page-load and TTFB samples of a report
+        /// </summary>
+        /// <param name="edgeDxMessageHandle">Where the samples are uploaded.</param>
+        /// <param name="msg"></param>
+        protected static void SendPageLoadSamples(IEdgeSDKMessageProcessing edgeDxMessageHandle, PageLoadReportData msg)
+        {
+            var input = new List<DEXMetricMessage>();
+            if (msg.TTFB != 0)
+            {
+                // The TTFB is converted from microseconds to rounded milliseconds. For example,
+                // 1500 becomes 1 or 2 depending on how RoundUlongDivision rounds. A value of 0
+                // means no TTFB was measured, so no sample is sent.
+                input.Add(new DEXMetricMessage(msg.Domain, DordaTraHelperResources.DEX_TTFB_SAMPLE, DataManipulation.RoundUlongDivision(msg.TTFB,1000)));
+            }
+
+            if (msg.Duration != 0)
+            {
+                input.Add(new DEXMetricMessage(msg.Domain, DordaTraHelperResources.DEX_PAGELOAD_SAMPLE, DataManipulation.RoundUlongDivision(msg.Duration, 1000)));
+            }
+
+            if(input.Any())
+            {
+                edgeDxMessageHandle.AddEmployeeData(input);
+            }
         }
 
         #endregion
