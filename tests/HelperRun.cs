@@ -12,6 +12,7 @@ namespace AgentTests
         public static readonly string Root = FindRoot();
         private static readonly string Configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent!.Name;
         private readonly List<Process> _processes = new List<Process>();
+        private readonly System.Text.StringBuilder _output = new System.Text.StringBuilder();
 
         public HelperRun(int port)
         {
@@ -24,6 +25,22 @@ namespace AgentTests
         public string Folder { get; } = Directory.CreateTempSubdirectory().FullName;
 
         public int Port { get; }
+
+        /// <summary>
+        /// What the started programs printed, all together.
+        /// </summary>
+        public string Output
+        {
+            get
+            {
+                lock (_output)
+                {
+                    return _output.ToString();
+                }
+            }
+        }
+
+        public string AgentFolder => System.IO.Path.Combine(Folder, "agent");
 
         public string PolicyFolder => System.IO.Path.Combine(Folder, "policies");
 
@@ -51,8 +68,9 @@ namespace AgentTests
             start.Environment["EdgeDXLoggingEnabled"] = "true";
             start.Environment["ZALRIVIO_EDGE_MODULE_LOG_PATH"] = System.IO.Path.Combine(Folder, "logs");
             start.Environment["DORDATRA_POLICY_FOLDER"] = PolicyFolder;
-            start.Environment["SIPAGENT_ROOT"] = System.IO.Path.Combine(Folder, "agent");
+            start.Environment["SIPAGENT_ROOT"] = AgentFolder;
             Process process = Process.Start(start)!;
+            process.OutputDataReceived += (sender, line) => { lock (_output) { _output.AppendLine(line.Data); } };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
             _processes.Add(process);
