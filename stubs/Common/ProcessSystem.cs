@@ -1,4 +1,5 @@
 // Stand-in for the shared Common library (Common.ProcessSystem): an executable's version.
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 
@@ -15,6 +16,12 @@ namespace Common.ProcessSystem
     /// </summary>
     public class ProcessSystem : IProcessSystem
     {
+        /// <summary>
+        /// The SDK asks for the browser's version with every message; an answer stands until the
+        /// executable file changes, so the version output is read once per browser install.
+        /// </summary>
+        private readonly ConcurrentDictionary<(string Path, DateTime Written), string> _versions = new();
+
         public string GetProcessVersion(string executablePath, string userSid)
         {
             if (string.IsNullOrEmpty(executablePath) || !File.Exists(executablePath))
@@ -22,6 +29,11 @@ namespace Common.ProcessSystem
                 return string.Empty;
             }
 
+            return _versions.GetOrAdd((executablePath, File.GetLastWriteTimeUtc(executablePath)), key => ReadVersion(key.Path));
+        }
+
+        private static string ReadVersion(string executablePath)
+        {
             try
             {
                 string? fileVersion = FileVersionInfo.GetVersionInfo(executablePath).FileVersion;
