@@ -57,9 +57,10 @@ namespace AgentTests
         }
 
         [Fact]
-        public void LogonAndLogoff_WriteAndRemoveThePolicy()
+        public void LogonAndLogoff_WriteAndRemoveThePolicy_PastAnUnreadableEvent()
         {
             StartWithUser();
+            _run.SendEvent("not json");
             _run.SendEvent("""{"EventType":"SESSION_LOGOFF","SessionId":5}""");
             Assert.True(ExtensionClient.WaitFor(() => Directory.GetFiles(_run.PolicyFolder).Length == 0));
         }

@@ -47,7 +47,9 @@ namespace DordaTraHelper.EdgeDXSDK
                 return false;
             }
 
-            // Returns false without starting a second worker if one already exists.
+            // Returns false without starting a second worker if one already exists. The exit flag
+            // left by an earlier Stop or stop request is cleared, so the new worker keeps looping.
+            _exitEventThread = false;
             _eventProcessingThread = new Thread(ProcessUserEventsThread);
             _eventProcessingThread.Start();
 
@@ -141,7 +143,15 @@ namespace DordaTraHelper.EdgeDXSDK
         {
             // The payload is nested: the outer result carries the event message as a JSON string
             // in its data field, which is parsed a second time.
-            var edxResult = JsonSerializer.Deserialize(eventJson, Supporting.EdxSdkResultGenerationContext.Default.EdxSdkResult);
+            Supporting.EdxSdkResult? edxResult = null;
+            try
+            {
+                edxResult = JsonSerializer.Deserialize(eventJson, Supporting.EdxSdkResultGenerationContext.Default.EdxSdkResult);
+            }
+            catch (JsonException)
+            {
+                // Unreadable JSON is reported as a failure below.
+            }
 
             if(edxResult == null || string.IsNullOrEmpty(edxResult.Data))
             {
@@ -149,7 +159,15 @@ namespace DordaTraHelper.EdgeDXSDK
                 return false;
             }
 
-            var eventMessage = JsonSerializer.Deserialize(edxResult.Data, EdgeDX_SDK.EdgeSdkEventMessageGenerationContext.Default.EdgeSdkEventMessage);
+            EdgeDX_SDK.EdgeSdkEventMessage? eventMessage = null;
+            try
+            {
+                eventMessage = JsonSerializer.Deserialize(edxResult.Data, EdgeDX_SDK.EdgeSdkEventMessageGenerationContext.Default.EdgeSdkEventMessage);
+            }
+            catch (JsonException)
+            {
+                // Unreadable JSON is reported as a failure below.
+            }
 
             if(eventMessage == null)
             {

@@ -110,9 +110,9 @@ public class EdgeSDKMessageProcessing : IEdgeSDKMessageProcessing
         foreach (var expansionVar in EdgeAPIData.EdgeDX_ExpansionVariables.EdgeDXNoneStringVariables
             .Where(x => indexData.Contains($"\"{x}\"", StringComparison.CurrentCultureIgnoreCase)))
         {
-            // Only the exact-case quoted form is replaced, although the match above ignores case,
-            // so a differently cased occurrence is detected but left quoted.
-            indexData = indexData.Replace($"\"{expansionVar}\"", $"{expansionVar}");
+            // Replaced with the same comparison as the match above, so a differently cased
+            // occurrence is unquoted too.
+            indexData = indexData.Replace($"\"{expansionVar}\"", $"{expansionVar}", StringComparison.CurrentCultureIgnoreCase);
         }
 
         // Queue order is upload order, because a single worker thread dequeues and sends one
