@@ -44,7 +44,7 @@ namespace DordaTra_SDK.WebSocket
             {
                 // The extension's level name is upper-cased to match LoggingLevel members, so
                 // "info" maps to INFO; unknown names throw and become null.
-                return (LoggingLevel?)Enum.Parse(typeof(LoggingLevel), loglevel.ToUpper());
+                return (LoggingLevel?)Enum.Parse(typeof(LoggingLevel), loglevel.ToUpperInvariant());
             }
             catch (Exception e)
             {
