@@ -11,8 +11,8 @@ namespace AgentTests
     [Collection("Helper processes")]
     public class CoreAgentTests : IDisposable
     {
-        private static readonly string Agent = HelperRun.ProgramPath("005_CoreAgent1", "sipagent");
-        private static readonly string Helper = HelperRun.ProgramPath("003_DordaTraHelper", "DordaTraHelper");
+        private static readonly string Agent = HelperRun.ProgramPath("CoreAgent1", "sipagent");
+        private static readonly string Helper = HelperRun.ProgramPath("DordaTraHelper", "DordaTraHelper");
         private readonly HelperRun _run = new HelperRun(ExtensionClient.FreePort());
 
         public void Dispose() => _run.Dispose();

@@ -77,7 +77,7 @@ namespace AgentTests
             return process;
         }
 
-        public Process StartHelper(params string[] arguments) => Start(ProgramPath("003_DordaTraHelper", "DordaTraHelper"), arguments);
+        public Process StartHelper(params string[] arguments) => Start(ProgramPath("DordaTraHelper", "DordaTraHelper"), arguments);
 
         public void SendEvent(string json) => File.AppendAllText(System.IO.Path.Combine(Folder, "events"), json + "\n");
 

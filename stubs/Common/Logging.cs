@@ -1,4 +1,4 @@
-// Stand-in for the shared Common library (Common.Logging): the members that 001 and 003 call.
+// Stand-in for the shared Common library (Common.Logging): the members that DordaTra_SDK and DordaTraHelper call.
 using Common.OperatingSystems;
 
 namespace Common.Logging

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the EdgeDX SDK native library (libedgedx-web-sdk.so) that 003 DordaTraHelper loads.
+ * Stand-in for the EdgeDX SDK native library (libedgedx-web-sdk.so) that DordaTraHelper loads.
  * The real library belongs to the agent and can't be had; this one does the same five calls from
  * a folder named by EDGEDX_SDK_DIR:
  *   <dir>/config/<name>.json  what fetchConfig(name) answers
