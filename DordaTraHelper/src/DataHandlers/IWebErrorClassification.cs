@@ -3,8 +3,8 @@ namespace DordaTraHelper.DataHandlers
     public interface IWebErrorClassification
     {
         /// <summary>
-        /// Classifies an error by its code and message text. True marks it as the hard-nav type.
+        /// Classifies an error by its type and name. True marks it as the hard-nav type.
         /// </summary>
-        bool IsHardNavType(string code, string message);
+        bool IsHardNavType(string type, string name);
     }
 }

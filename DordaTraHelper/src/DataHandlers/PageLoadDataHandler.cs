@@ -111,7 +111,7 @@ namespace DordaTraHelper.DataHandlers
                 }
 
                 // If the message is a navigation message and the navigation time origin is 0, then we need to reject this message
-                if (sdkMessageFormatted.Message.PageLoadType.Equals("navigation") && sdkMessageFormatted.Message.TimestampHardNavigationTimeOrigin.Equals(0) == true)
+                if (sdkMessageFormatted.Message.PageLoadType.Equals("navigation") && sdkMessageFormatted.Message.TimestampHardNavigationTimeOrigin.Equals(0))
                 {
                     Logger.Log(LoggingLevel.Error, $"There was no hard navigation time origin sent for the Navigation message, this should be a Unix timestamp. Not processing message.");
                     return false;

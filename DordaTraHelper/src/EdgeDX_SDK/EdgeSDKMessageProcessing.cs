@@ -169,10 +169,10 @@ public class EdgeSDKMessageProcessing : IEdgeSDKMessageProcessing
         var localList = new List<DEXMetricMessage>();
         // Entries with an empty URL or Name are dropped. For example, 3 entries where one has no
         // URL upload as a list of 2.
-        foreach (var dexScoreList in list
+        foreach (var dexMetric in list
                      .Where(x => !string.IsNullOrEmpty(x.URL) && !string.IsNullOrEmpty(x.Name)))
         {
-            localList.Add(new DEXMetricMessage(dexScoreList));
+            localList.Add(new DEXMetricMessage(dexMetric));
         }
 
         // An empty filtered list is never queued, so no empty score record is sent.
