@@ -30,9 +30,9 @@ namespace DordaTra_SDK.WebSocket
 
                 Logger.Log(LoggingLevel.ERROR, $"[Extension] Failed to process validation of log data '{logmessage}'.");
             }
-            catch (Exception c)
+            catch (Exception e)
             {
-                Logger.Log(LoggingLevel.FATAL, c, $"[Extension] Failed to process log data '{logmessage}'.");
+                Logger.Log(LoggingLevel.FATAL, e, $"[Extension] Failed to process log data '{logmessage}'.");
             }
 
             return false;
