@@ -80,7 +80,7 @@ public class Program
         if (Environment.UserInteractive)
         {
             Console.WriteLine("[LINUX Interactive Mode CTRL+C Handler Added]");
-            Console.CancelKeyPress += new ConsoleCancelEventHandler(OnCancelKeyPress);
+            Console.CancelKeyPress += OnCancelKeyPress;
         }
 
         // A -DataReport argument anywhere writes the report and exits without starting the host.
@@ -94,13 +94,11 @@ public class Program
         }
 
         Console.WriteLine("[ZalriVio Edge DX Agent " + AgentInfo.Version.ToString() + "]");
-        AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptionHandler);
+        AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionHandler;
 
-        string proxy;
-        string proxyTestIp;
         // Installer-style proxy arguments are converted before the host builder reads args, so
         // configuration gets the mapped form.
-        args = CommandLineProxyArguments.ApplyInstallerStyleProxyArgs(args, out proxy, out proxyTestIp);
+        args = CommandLineProxyArguments.ApplyInstallerStyleProxyArgs(args, out string proxy, out string proxyTestIp);
         if (!string.IsNullOrEmpty(proxy) || !string.IsNullOrEmpty(proxyTestIp))
         {
             Console.WriteLine($"[Mapped installer-style proxy arguments proxy={proxy} proxy_test_ip={proxyTestIp}]");

@@ -242,8 +242,7 @@ namespace ZalriVio.Client.Base
 			{
 				using (var serializedContent = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
 				{
-					var errorDetails = ProtoBuf.Serializer.Deserialize<ErrorDetails>(serializedContent);
-					return errorDetails;
+					return ProtoBuf.Serializer.Deserialize<ErrorDetails>(serializedContent);
 				}
 			}
 			catch (Exception)
@@ -265,7 +264,7 @@ namespace ZalriVio.Client.Base
 			// The caller's dictionary is copied, and the correlation id written after it overrides
 			// any caller value for that key.
 			var requestHeaders = headers?.ToDictionary(k => k.Key, v => v.Value) ?? new Dictionary<string, string>();
-			requestHeaders["X-Correlation-ID"] = correlationId.Value.ToString("D");
+			requestHeaders[HttpClientUtils.CorrelationIdHeaderName] = correlationId.Value.ToString("D");
 
 			// Only GET builds a query string; a null method or any other verb is sent as POST with
 			// a protobuf body.

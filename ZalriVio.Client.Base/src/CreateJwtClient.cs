@@ -71,7 +71,7 @@ namespace ZalriVio.Client.Base
 
 				var requestString = JsonConvert.SerializeObject(data);
 
-				requestMessage.Content = new StringContent(requestString, Encoding.UTF8, "application/json");
+				requestMessage.Content = new StringContent(requestString, Encoding.UTF8, MediaTypeConstants.Json);
 
 				var responseMessage = await httpClient.SendAsync(requestMessage);
 

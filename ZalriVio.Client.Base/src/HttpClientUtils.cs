@@ -8,7 +8,7 @@ namespace ZalriVio.Client.Base
 	internal static class HttpClientUtils
 	{
 		/// <summary>
-		/// Must match the name the client writes on requests.
+		/// Written on every request and read back from replies.
 		/// </summary>
 		internal const string CorrelationIdHeaderName = "X-Correlation-ID";
 
@@ -23,12 +23,10 @@ namespace ZalriVio.Client.Base
 				CheckCertificateRevocationList = checkCertificateRevocationList
             };
 
-			var client = new HttpClient(handler, true)
+			return new HttpClient(handler, true)
 			{
 				BaseAddress = serviceUrl
 			};
-
-			return client;
 		}
 
 		public static void ConfigureClient(this HttpClient httpClient)
