@@ -23,8 +23,7 @@ namespace DordaTraHelper
 			{
 				if (resourceMan == null)
 				{
-					var manager = new ResourceManager("DordaTraHelper.DordaTraHelperResources", typeof(DordaTraHelperResources).Assembly);
-					resourceMan = manager;
+					resourceMan = new ResourceManager("DordaTraHelper.DordaTraHelperResources", typeof(DordaTraHelperResources).Assembly);
 				}
 				return resourceMan;
 			}

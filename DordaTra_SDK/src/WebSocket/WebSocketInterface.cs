@@ -15,20 +15,20 @@ namespace DordaTra_SDK.WebSocket
     public class WebSocketInterface
     {
         private static WebSocketDataHandler _socketDataHandler = null;
-        private static ServerWebSocket _websocketHandler = null;
+        private static ServerWebSocket _serverWebSocket = null;
 
-        public static bool Start_WebSocket(DordaTra_Configuration config, WebSocketDataHandler.WebSocketDataHandlerDelegate dataCallback, IConnectionHandler connectionHandler, IProcessSystem processSystem, ISignatureHandler signatureCallback, IBrowserSystem browserSystem)
+        public static bool Start_WebSocket(DordaTra_Configuration config, WebSocketDataHandler.WebSocketDataHandlerDelegate dataCallback, IConnectionHandler connectionHandler, IProcessSystem processSystem, ISignatureHandler signatureHandler, IBrowserSystem browserSystem)
         {
             try
             {
                 // Create settings for data transfer
-                _socketDataHandler = new WebSocketDataHandler(dataCallback, config, connectionHandler, processSystem, signatureCallback, browserSystem);
+                _socketDataHandler = new WebSocketDataHandler(dataCallback, config, connectionHandler, processSystem, signatureHandler, browserSystem);
                 // Binds to loopback only, so only local clients such as the browser extensions can
                 // connect.
-                _websocketHandler = new ServerWebSocket(IPAddress.Loopback, (int)config.PortNumber, _socketDataHandler);
+                _serverWebSocket = new ServerWebSocket(IPAddress.Loopback, (int)config.PortNumber, _socketDataHandler);
 
                 // Start the websocket
-                if (!_socketDataHandler.Start(_websocketHandler))
+                if (!_socketDataHandler.Start(_serverWebSocket))
                 {
                     Logger.Log(LoggingLevel.ERROR, "Failed to start the websocket.");
                     return false;
@@ -46,7 +46,7 @@ namespace DordaTra_SDK.WebSocket
         {
             // Assumes Start_WebSocket created the handler first; called earlier, the static field
             // is still null.
-            if (!_socketDataHandler.Stop(_websocketHandler))
+            if (!_socketDataHandler.Stop(_serverWebSocket))
             {
                 Logger.Log(LoggingLevel.ERROR, "Failed to stop the websocket handler.");
                 return false;
