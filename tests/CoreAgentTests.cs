@@ -31,10 +31,27 @@ namespace AgentTests
         }
 
         /// <summary>
-        /// Ctrl+C ends the agent with code 0, and the helper, its child, follows.
+        /// Whether the helper's log, which the helper still holds open for writing, says it found its parent.
+        /// </summary>
+        private bool HelperWatchesTheAgent()
+        {
+            string log = Path.Combine(_run.AgentFolder, "logs", "DordaTra_Logging.log");
+            if (!File.Exists(log))
+            {
+                return false;
+            }
+
+            using var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            return reader.ReadToEnd().Contains("Found parent process", StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// Ctrl+C ends the agent with code 0, and the helper, its child, follows. The helper looks for
+        /// its parent only after its WebSocket is up, so Ctrl+C waits until it has found it.
         /// </summary>
         private void Interrupt(Process agent)
         {
+            Assert.True(ExtensionClient.WaitFor(HelperWatchesTheAgent));
             Process.Start("kill", $"-INT {agent.Id}")!.WaitForExit();
             Assert.True(agent.WaitForExit(15000));
             Assert.Equal(0, agent.ExitCode);
